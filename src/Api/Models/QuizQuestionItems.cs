@@ -39,3 +39,11 @@ public class QuizItem
         this.Questions = new HashSet<QuizQuestionItem>();
     }
 }
+
+/// <summary>
+/// One quiz question; a QuizAnswer sends its QuestionId back.
+/// </summary>
+public class QuizQuestionItem
+{
+    public Guid QuestionId { get; set; }
+}

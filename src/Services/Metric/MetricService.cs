@@ -1,4 +1,3 @@
-using MineVik.Services.Abstract;
 using MineVik.Services.Auth;
 using MineVik.Services.HttpClients.Abstract;
 using MineVik.Services.Storage;

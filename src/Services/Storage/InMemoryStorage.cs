@@ -1,5 +1,4 @@
 using MineVik.Api.Models;
-using MineVik.Api.Models.Utilities;
 
 namespace MineVik.Services.Storage
 {

@@ -14,7 +14,7 @@ public interface ISupportTicketClient
     /// <summary>
     /// The wrapped list may be null, so callers must check it before use.
     /// </summary>
-    Task<ApiResponse<List<TicketListItemLite>?>> GetSupportTicketListAsync();
+    Task<ApiResponse<List<TicketListItem>?>> GetSupportTicketListAsync();
 
     Task<ApiResponse<List<TicketListUserViewStatusItem>?>> GetSupportTicketListUserViewStatusesAsync();
 

@@ -1,7 +1,6 @@
 using MineVik.Services.HttpClients.Abstract;
 using MineVik.Api.Models;
 using MineVik.Api.Models.ApplicationOrder;
-using MineVik.Project.Util;
 using MineVik.Web.Shared.Data.Models;
 using MineVik.Web.Shared.Services.HttpClients;
 using Microsoft.Extensions.Configuration;

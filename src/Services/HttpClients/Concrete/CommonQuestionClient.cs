@@ -1,7 +1,6 @@
 using MineVik.Services.HttpClients.Abstract;
 using MineVik.Api.Models;
 using MineVik.Api.Models.CMS;
-using MineVik.Project.Util;
 using Microsoft.Extensions.Configuration;
 using System.Net.Http;
 using ApplicationHttpClientHelper = MineVik.Web.Shared.Services.HttpClients.ApiUserClient;

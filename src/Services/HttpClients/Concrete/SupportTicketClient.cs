@@ -28,9 +28,9 @@ public class SupportTicketClient : ApiUserClient, ISupportTicketClient
   {
   }
 
-  public async Task<ApiResponse<List<TicketListItemLite>>> GetSupportTicketListAsync()
+  public async Task<ApiResponse<List<TicketListItem>>> GetSupportTicketListAsync()
   {
-    var response = await Get<ApiResponse<List<TicketListItemLite>>>("SupportTicket/List");
+    var response = await Get<ApiResponse<List<TicketListItem>>>("SupportTicket/List");
     return response;
   }
   

@@ -1,16 +1,10 @@
 using MineVik.Services.Auth;
 using MineVik.Services.HttpClients.Abstract;
 using MineVik.Services.Metric;
-using MineVik.Services.Models;
 using MineVik.Services.Storage;
-using MineVik.Services.Timer;
-using MineVik.Web.Shared.Hubs;
 using MineVik.Api.Models;
-using MineVik.Data.Models.Enum;
-using MineVik.Shared.Components.Modals.Figma;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Routing;
-using MineVik.Shared.Session;
 
 namespace ValroZa.Components.Page
 {

@@ -1,0 +1,9 @@
+namespace MineVik.Api.Models.PrizeOrder
+{
+    /// <summary>
+    /// Details of one prize order.
+    /// </summary>
+    public class PrizeOrderDetailItem
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MineVik.Api.Models.Qualification
+{
+    /// <summary>
+    /// A quiz question as graded or missed.
+    /// </summary>
+    public class QuizQuestion
+    {
+    }
+}

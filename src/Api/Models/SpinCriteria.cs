@@ -1,0 +1,8 @@
+namespace MineVik.Api.Models;
+
+/// <summary>
+/// One criterion of a spin campaign status.
+/// </summary>
+public class SpinCriteria
+{
+}

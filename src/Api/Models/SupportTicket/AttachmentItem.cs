@@ -1,0 +1,8 @@
+namespace MineVik.Api.Models.SupportTicket;
+
+/// <summary>
+/// A file attached to a ticket or a conversation entry.
+/// </summary>
+public class AttachmentItem
+{
+}

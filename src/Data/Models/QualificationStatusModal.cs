@@ -1,0 +1,8 @@
+namespace MineVik.Data.Models;
+
+/// <summary>
+/// Detailed qualification status of the program status item.
+/// </summary>
+public class QualificationStatusModal
+{
+}

@@ -50,7 +50,9 @@ namespace MineVik.Helpers
       // Absolute URL, compare hosts
       Uri absoluteUri;
       // Absolute URLs match on host only, case-insensitively. Scheme and port are not compared.
-      if (Uri.TryCreate(url, UriKind.Absolute, out absoluteUri))
+      // Outside Windows (and in the browser) a rooted path such as "/pay" parses as an absolute
+      // file URI with no host; it is a relative URL and goes on below.
+      if (Uri.TryCreate(url, UriKind.Absolute, out absoluteUri) && absoluteUri.Host.Length > 0)
       {
         return string.Equals(thisHost, absoluteUri.Host, StringComparison.OrdinalIgnoreCase);
       }

@@ -67,8 +67,8 @@ namespace MineVik.Api.Models.PrizeOrder
         [RegularExpression("^[0-9]{5}(?:-[0-9]{4})?$", ErrorMessage = "Check Zipcode")]
         public override string ZipCode { get; set; }
         /// <summary>
-        /// Not anchored, so the pattern matches anywhere in the value. For example "x555-1234"
-        /// passes because it contains "555-1234".
+        /// RegularExpression must match the whole value, so "x555-1234" fails although it contains
+        /// "555-1234".
         /// </summary>
         [Required(ErrorMessage = RequiredDisplay)]
         [RegularExpression(@"((\(\d{3}\) ?)|(\d{3}-))?\d{3}-\d{4}", ErrorMessage = "Phone format should be xxx-xxx-xxxx ")]

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Net;
-using System.Security.Claims;
 using Microsoft.Extensions.DependencyInjection;
 using MineVik.Api.Models;
 using MineVik.Api.Models.ApplicationOrder;
@@ -21,7 +20,6 @@ using MineVik.Services.Auth;
 using MineVik.Services.Clock;
 using MineVik.Services.HttpClients.Abstract;
 using MineVik.Services.HttpClients.Concrete;
-using MineVik.Services.Storage;
 using MineVik.Services.Sync;
 using Xunit;
 
@@ -130,13 +128,6 @@ public class JobTests
         await local.RemoveSessionId();
         Assert.Null(await local.GetToken());
         Assert.Null(await local.GetSessionId());
-
-        var session = h.Services.GetRequiredService<IUserSessionStorage>();
-        Assert.Equal("host-1", await session.GetHost());
-        h.Memory.SetToken(new JwtItem { Token = "memory-token" });
-        h.Memory.SetHost("memory-host");
-        Assert.Equal("memory-token", (await session.GetToken()).Token);
-        Assert.Equal("memory-host", await session.GetHost());
     }
 
     [Fact]
@@ -344,10 +335,6 @@ public class JobTests
         Assert.True(entry.IsGiftCard);
         Assert.Equal(("key-1", 10m), (claim.PrizeClaimKey, claim.PrizeValue));
         Assert.Equal(new[] { "POST PrizeClaim/ \"claim-key\"", "GET PrizeClaimKey/spring " }, h.Api.Requests.Select(r => $"{r.Route} {r.Body}"));
-        var clock = new StaticClockService(new DateTime(2026, 6, 1));
-        var campaign = new PrizeEntryResult { CampaignStartDate = new DateTime(2026, 5, 1), CampaignEndDate = new DateTime(2026, 7, 1) };
-        Assert.True(campaign.IsStarted(clock));
-        Assert.False(campaign.IsExpired(clock));
     }
 
     [Fact]

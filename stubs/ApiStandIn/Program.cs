@@ -17,7 +17,7 @@ app.Run(async context =>
         + $" | Authorization: {request.Headers.Authorization}"
         + $" | X-METRIC-SESSION-ID: {request.Headers["X-METRIC-SESSION-ID"]}"
         + $" | X-METRIC-SCREEN: {request.Headers["X-METRIC-SCREEN"]}"
-        + $" | Content-Type: {request.ContentType} | {body}");
+        + $" | Content-Type: {request.ContentType} | {body.ReplaceLineEndings(" ")}");
 
     var key = $"{request.Method} {request.Path.Value!.TrimStart('/')}";
     if (!answers.TryGetProperty(key, out var answer))

@@ -1,7 +1,7 @@
 namespace MineVik.Api.Models;
 
 /// <summary>
-/// Sign-in requests and results; the API fills them, and nothing in this layer reads a member.
+/// Account requests and results exchanged with the API; nothing in this layer reads a member.
 /// </summary>
 public class LoginModelBase
 {

@@ -90,7 +90,7 @@ public class JobTests
 
         h.Api.Body = """{"isError":false,"data":"ticket-1"}""";
         await h.Client<AuthClient>().SetAuthRequestForRemoteSite(new LoginModel());
-        var ticket = await h.Client<RemoteLoginClient>().AuthorizeTicketTally("tally/home");
+        var ticket = await h.Client<RemoteLoginClient>().AuthorizeTicketTally("tally/home?x=1");
         await h.Local.SetRemoteSite("tally");
         await h.Local.SetRemoteSite("store");
         await h.Local.SetRemoteSite("tally");
@@ -101,8 +101,8 @@ public class JobTests
         Assert.Equal(new[] { "store", "tally" }, (await h.Local.GetRemoteSites()).Order());
         Assert.Equal(new[]
         {
-            "POST Auth/RemoteAuthRequest", "GET Auth/TicketTally/tally/home",
-            "GET https://localhost:44355/account/logout", "GET https://localhost:44355/account/logout",
+            "POST Auth/RemoteAuthRequest", "GET Auth/TicketTally/tally/home%3Fx%3D1",
+            "GET https://tally/account/logout", "GET https://store/account/logout",
         }, h.Api.Routes);
     }
 
@@ -257,14 +257,14 @@ public class JobTests
         h.Api.Body = """{"isError":false,"data":[{"id":3,"name":"Pay","title":"How pay works"}]}""";
         Assert.Equal("Pay", (await solutions.GetFolders()).Data.Single().Name);
         Assert.Equal("How pay works", (await solutions.GetArticlesByFolderId(3)).Data.Single().Title);
-        Assert.Equal(3, (await solutions.GetArticlesBySearchTerm("pay")).Data.Single().Id);
+        Assert.Equal(3, (await solutions.GetArticlesBySearchTerm("pay & tax")).Data.Single().Id);
         h.Api.Body = """{"isError":false,"data":{"id":9,"title":"Cards"}}""";
         Assert.Equal("Cards", (await solutions.GetArticle(9)).Data.Title);
 
         Assert.Equal(new[]
         {
             "GET SupportSolution/Folders", "GET SupportSolution/Folders/3/Articles",
-            "GET SupportSolution/Articles?searchText=pay", "GET SupportSolution/Articles/9",
+            "GET SupportSolution/Articles?searchText=pay+%26+tax", "GET SupportSolution/Articles/9",
         }, h.Api.Routes);
     }
 
@@ -405,7 +405,7 @@ public class JobTests
         await roadShow.Delete(eventId);
         var portal = h.Client<WebPortalClient>();
         Assert.Equal("https://portal.test/launch", (await portal.GetScormUrlWeb()).Data);
-        await portal.GetVirtualRoadshowUrlWeb("fem@x.test", "/back");
+        await portal.GetVirtualRoadshowUrlWeb("fem+vr@x.test", "/back?x=1&y=2");
         await portal.GetGameUrlWeb("spin");
         var booking = h.Client<SimplyBookMeClient>();
         Assert.True((await booking.IsSimplyBookMeUp()).Data);
@@ -416,7 +416,7 @@ public class JobTests
         {
             "GET RoadShow/Schedule?hubId=7 ", "GET RoadShow/Schedule ", "GET RoadShow/Redirect ",
             $"POST RoadShow/SignIn?eventId={eventId} null", $"DELETE RoadShow/Delete?eventId={eventId} ",
-            "GET WebPortal/ScormUrlWeb ", "GET WebPortal/VirtualRoadshowUrlWeb?femEmailAddress=fem@x.test&vrReturnUrl=/back ",
+            "GET WebPortal/ScormUrlWeb ", "GET WebPortal/VirtualRoadshowUrlWeb?femEmailAddress=fem%2bvr%40x.test&vrReturnUrl=%2fback%3fx%3d1%26y%3d2 ",
             "GET WebPortal/GameUrlWeb?keyName=spin ", "GET SimplyBookMe/PredefinedValues ",
         }, h.Api.Requests.Select(r => $"{r.Route} {r.Body}"));
     }

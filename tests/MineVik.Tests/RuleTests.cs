@@ -171,7 +171,7 @@ public class RuleTests
 
         Assert.Equal(new[]
         {
-            "GET WebPortal/VirtualRoadshowUrlWeb?vrReturnUrl=/back", "GET WebPortal/VirtualRoadshowUrlWeb?femEmailAddress=fem@x.test",
+            "GET WebPortal/VirtualRoadshowUrlWeb?vrReturnUrl=%2fback", "GET WebPortal/VirtualRoadshowUrlWeb?femEmailAddress=fem%40x.test",
             "GET WebPortal/VirtualRoadshowUrlWeb", "GET WebPortal/GameUrlWeb?keyName=", "GET WebPortal/GameUrlWeb", "GET RoadShow/Schedule",
         }, h.Api.Routes);
     }
@@ -213,16 +213,16 @@ public class RuleTests
         Assert.Equal(new[] { "*Required", "*Required", "*Required", "*Required", "*Required" }, Errors(new PrizeOrderRedeemSubmissionInflightTicketRayBan()));
         var wrong = RayBan();
         wrong.State = "Texas";
-        wrong.ZipCode = "75201-1234";
+        wrong.ZipCode = "75201-12345";
         wrong.PhoneNumber = "x555-1234";
         Assert.Equal(new[]
         {
-            "Check State", "Phone format should be xxx-xxx-xxxx ",
+            "Check State", "Check Zipcode", "Phone format should be xxx-xxx-xxxx ",
             "The field State must be a string or array type with a maximum length of '2'.",
-            "The field ZipCode must be a string or array type with a maximum length of '5'.",
+            "The field ZipCode must be a string or array type with a maximum length of '10'.",
         }, Errors(wrong));
 
-        var international = new PrizeOrderRedeemSubmissionInternational { Address1 = "1 High St", City = "Leeds", ZipCode = "12345", PhoneNumber = "+44 113", Country = "UK", EmailAddress = "jane" };
+        var international = new PrizeOrderRedeemSubmissionInternational { Address1 = "1 High St", City = "Leeds", ZipCode = "LS1 4AP", PhoneNumber = "+44 113", Country = "UK", EmailAddress = "jane" };
         Assert.Equal(new[] { "Check email format" }, Errors(international));
         international.EmailAddress = null;
         Assert.Equal(new[] { "Email is required" }, Errors(international));

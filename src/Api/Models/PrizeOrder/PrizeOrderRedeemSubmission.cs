@@ -6,14 +6,14 @@ namespace MineVik.Api.Models.PrizeOrder
 {
     /// <summary>
     /// Shared shipping fields. Each property is virtual so the subclasses can add Required and
-    /// format rules. The limits are character counts, so State allows 2 and ZipCode 5.
+    /// format rules. The limits are character counts, so State allows 2 and ZipCode 10.
     /// </summary>
     public class PrizeOrderRedeemSubmissionBase
     {
         public const int AddressLineMaxLength = 255;
         public const int CityMaxLength = 100;
         public const int StateMaxLength = 2;
-        public const int ZipCodeMaxLength = 5;
+        public const int ZipCodeMaxLength = 10;
         public const int LensColorMaxLength = 255;
         public const int PhoneNumberMaxLength = 50;
         public const int EmailAddressMaxLength = 100;
@@ -60,8 +60,7 @@ namespace MineVik.Api.Models.PrizeOrder
         [RegularExpression("^[A-Za-z]{2}$", ErrorMessage = "Check State")]
         public override string State { get; set; }
         /// <summary>
-        /// Accepts "12345" or "12345-6789". The inherited MaxLength of 5 still applies, so the
-        /// nine-digit form fails length validation.
+        /// Accepts "12345" or "12345-6789"; the inherited MaxLength of 10 fits both.
         /// </summary>
         [Required(ErrorMessage = RequiredDisplay)]
         [RegularExpression("^[0-9]{5}(?:-[0-9]{4})?$", ErrorMessage = "Check Zipcode")]
@@ -76,8 +75,9 @@ namespace MineVik.Api.Models.PrizeOrder
     }
 
     /// <summary>
-    /// International form. State is not required, yet ZipCode is held to the same US pattern and
-    /// 5-character limit. The email must be present and in a valid format.
+    /// International form. State is not required, and ZipCode takes the letters, digits, spaces and
+    /// hyphens of foreign postal codes, up to 10 characters. The email must be present and in a
+    /// valid format.
     /// </summary>
     public class PrizeOrderRedeemSubmissionInternational : PrizeOrderRedeemSubmissionBase
     {
@@ -86,7 +86,7 @@ namespace MineVik.Api.Models.PrizeOrder
         [Required(ErrorMessage = "City is required")]
         public override string City { get; set; }
         [Required(ErrorMessage = "Zipcode is required")]
-        [RegularExpression("^[0-9]{5}(?:-[0-9]{4})?$", ErrorMessage = "Check Zipcode")]
+        [RegularExpression("^[A-Za-z0-9 -]+$", ErrorMessage = "Check Zipcode")]
         public override string ZipCode { get; set; }
         [Required(ErrorMessage = "Phone is required")]
         public override string PhoneNumber { get; set; }

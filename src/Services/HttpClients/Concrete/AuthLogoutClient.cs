@@ -26,8 +26,8 @@ namespace MineVik.Services.HttpClients.Concrete
             // sent.
             foreach (var remoteSiteName in await _localStorage.GetRemoteSites() ?? new HashSet<string>())
             {
-                // One GET is issued per stored site name.
-                await Get<string>("https://localhost:44355/account/logout");
+                // One GET is issued per stored site name, to that site's logout page.
+                await Get<string>($"https://{remoteSiteName}/account/logout");
             }
 
             // This always returns true whatever the responses were. A failing request throws out

@@ -24,11 +24,11 @@ public class RemoteLoginClient : ApiUserClient, IRemoteLoginClient
     }
 
     /// <summary>
-    /// returnUrl becomes a path segment without encoding, so any slashes in it add more segments to
-    /// the route.
+    /// Each slash-separated part of returnUrl is escaped, so its slashes still add more segments to
+    /// the route while a query or fragment in it stays part of the value.
     /// </summary>
     public async Task<ApiResponse<string>> AuthorizeTicketTally(string returnUrl)
     {
-        return await Get<ApiResponse<string>>("Auth/TicketTally/" + returnUrl);
+        return await Get<ApiResponse<string>>("Auth/TicketTally/" + string.Join("/", returnUrl.Split('/').Select(Uri.EscapeDataString)));
     }
 }

@@ -6,6 +6,7 @@ using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Threading.Tasks;
+using System.Web;
 using MineVik.Api.Models;
 using MineVik.Api.Models.SupportSolution;
 using MineVik.Api.Models.SupportTicket;
@@ -45,7 +46,7 @@ public class SupportSolutionClient : ApiUserClient, ISupportSolutionClient
   /// </summary>
   public async Task<ApiResponse<List<SolutionArticleFromSearchItem>>> GetArticlesBySearchTerm(string searchText)
   {
-    var response = await Get<ApiResponse<List<SolutionArticleFromSearchItem>>>($"SupportSolution/Articles?searchText=" + searchText);
+    var response = await Get<ApiResponse<List<SolutionArticleFromSearchItem>>>($"SupportSolution/Articles?searchText=" + HttpUtility.UrlEncode(searchText));
     return response;
   }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using System.Web;
 using MineVik.Api.Models;
 using MineVik.Services.HttpClients.Abstract;
 using MineVik.Web.Shared.Services.HttpClients;
@@ -23,12 +24,13 @@ public class WebPortalClient : ApiUserClient, IWebPortalClient
   {
     // Each parameter is added only when it is not null or whitespace. The first one added starts
     // with "?" and the second with "&". For example, both set gives
-    // "?femEmailAddress=a&vrReturnUrl=b", and only the return URL gives "?vrReturnUrl=b".
-    var femQueryString = !string.IsNullOrWhiteSpace(femEmailAddress) ? $"?femEmailAddress={femEmailAddress}" : string.Empty;
+    // "?femEmailAddress=a&vrReturnUrl=b", and only the return URL gives "?vrReturnUrl=b". Both
+    // values are URL-encoded.
+    var femQueryString = !string.IsNullOrWhiteSpace(femEmailAddress) ? $"?femEmailAddress={HttpUtility.UrlEncode(femEmailAddress)}" : string.Empty;
     var vrQueryString = string.Empty;
     if (!string.IsNullOrWhiteSpace(vrReturnUrl))
     {
-      vrQueryString = (string.IsNullOrWhiteSpace(femQueryString) ? "?" : "&") + $"vrReturnUrl={vrReturnUrl}";
+      vrQueryString = (string.IsNullOrWhiteSpace(femQueryString) ? "?" : "&") + $"vrReturnUrl={HttpUtility.UrlEncode(vrReturnUrl)}";
     }
     var response = await Get<ApiResponse<string>>($"WebPortal/VirtualRoadshowUrlWeb{femQueryString}{vrQueryString}");
     return response;

@@ -5,7 +5,7 @@ namespace ValroZa.Components.Layouts
     /// <summary>
     /// Layout code-behind with no members of its own; it adds nothing to ComponentBase.
     /// </summary>
-    public class EmptyAuthLayoutzzz : ComponentBase
+    public class EmptyAuthLayout : ComponentBase
     {
     }
 }

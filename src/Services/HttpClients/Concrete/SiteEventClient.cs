@@ -35,10 +35,9 @@ public class SiteEventClient : ApiAdminClient, ISiteEventClient
     /// </summary>
     public async Task<ApiResponse<string>> GetTargetUrlAsync(string seKey)
     {
-        string pollingInterval = seKey;
         // AutoBrowserSessionId is awaited before the item is built so the session id is included.
         string browserSessionId = await _userLocalStorage.AutoBrowserSessionId();
-        SiteEventItem siteEventItem = new SiteEventItem(pollingInterval, browserSessionId, _navigationManager.ToBaseRelativePath(_navigationManager.Uri), null);
+        SiteEventItem siteEventItem = new SiteEventItem(seKey, browserSessionId, _navigationManager.ToBaseRelativePath(_navigationManager.Uri), null);
         var jwt = await _userLocalStorage.GetToken();
         // The employee number is set only when a stored token exists; otherwise it stays at the
         // constructor's default.

@@ -9,6 +9,6 @@ public class MapApplicationTierItem
     /// <summary>
     /// Derived on every read, e.g. 12 approvals at 5.00 each gives 60.00.
     /// </summary>
-    public decimal TierAmount => (decimal)TierApplicationsApproved * TierAmountPerApplication;
+    public decimal TierAmount => TierApplicationsApproved * TierAmountPerApplication;
     public Guid ChannelId { get; set; }
 }

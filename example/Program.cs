@@ -21,11 +21,6 @@ var apiUrl = args[0];
 var config = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string>
 {
     ["ApiUrl"] = apiUrl,
-    ["OAuth2:AuthUrl"] = apiUrl + "oauth2/authorize",
-    ["OAuth2:TokenUrl"] = apiUrl + "oauth2/token",
-    ["OAuth2:RedirectUri"] = "http://127.0.0.1/signin-oidc",
-    ["OAuth2:ClientId"] = "example-client",
-    ["OAuth2:ClientSecret"] = "example-secret",
 }).Build();
 
 var signInState = new SignInStateProvider();
